@@ -21,7 +21,7 @@ namespace Base.ViewComponent.Vue.Core {
             foreach (string manifestResourcePath in assembly.GetManifestResourceNames()) {
                 string fileName = manifestResourcePath;
                 fileName = fileName.Replace(assemblyname+".", "");
-                fileName = fileName.Replace(".", @"\");
+                fileName = fileName.Replace(".", Path.DirectorySeparatorChar.ToString());
                 fileName = ResetFileExtension(fileName, ".js");
                 fileName = ResetFileExtension(fileName, ".vue");
                 fileName = ResetFileExtension(fileName, ".scss");
@@ -56,7 +56,7 @@ namespace Base.ViewComponent.Vue.Core {
         }
 
         private string ResetFileExtension(string fileName, string requiredExtension) {
-            var rString = requiredExtension.Replace(".", @"\");
+            var rString = requiredExtension.Replace(".", Path.DirectorySeparatorChar.ToString());
             if (!fileName.EndsWith(rString)) {
                 return fileName;
             }

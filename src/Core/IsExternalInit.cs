@@ -3,6 +3,9 @@ namespace Microsoft.CodeAnalysis
     [System.AttributeUsage(
           System.AttributeTargets.Class
         | System.AttributeTargets.Struct
+        | System.AttributeTargets.Interface
+        | System.AttributeTargets.Enum
+        | System.AttributeTargets.Delegate
         | System.AttributeTargets.Field
         | System.AttributeTargets.Event
         | System.AttributeTargets.Method
