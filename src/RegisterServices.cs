@@ -23,9 +23,7 @@ namespace Base.ViewComponent.Vue {
         /// Register Foundation
         /// </summary>
         public static void AddFoundation(this IServiceCollection services, IHostEnvironment environment) {
-            var f = new EmbeddedResourceUnpacker();
-            var t = f.UnpackFiles(environment);
-            Task.WaitAll(t);
+            Task.WaitAll(new EmbeddedResourceUnpacker().UnpackFiles(environment));
         }
     }
 }
