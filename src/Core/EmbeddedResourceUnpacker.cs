@@ -56,11 +56,11 @@ namespace Base.ViewComponent.Vue.Core {
         }
 
         private string ResetFileExtension(string fileName, string requiredExtension) {
-            var rString = requiredExtension.Replace(".", Path.DirectorySeparatorChar.ToString());
-            if (!fileName.EndsWith(rString)) {
+            var separatedExtension = requiredExtension.Replace(".", Path.DirectorySeparatorChar.ToString());
+            if (!fileName.EndsWith(separatedExtension)) {
                 return fileName;
             }
-            fileName = fileName.Substring(0, fileName.Length - rString.Length) + requiredExtension;
+            fileName = fileName.Substring(0, fileName.Length - separatedExtension.Length) + requiredExtension;
             return fileName;
         }
     }
